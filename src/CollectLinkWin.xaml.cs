@@ -17,8 +17,8 @@ namespace LeDuWeb
             // opens over the reader.
             Rect r = LeDuSize.GetLeDuWebRect();
             this.Top = r.Y + 40;    //往下移40以免把标题栏等覆盖
-            // Left is half the reader's width, so the dialog's left edge starts at its middle.
-            this.Left = r.Width / 2;  //在乐读电脑中间显示
+            // The dialog's left edge starts at the middle of the reader's window.
+            this.Left = r.X + r.Width / 2;  //在乐读电脑中间显示
             titleBlock.Text = title;
             urlBlock.Text = url;
             this.ShowInTaskbar = false;
