@@ -55,10 +55,10 @@ namespace LeDuWeb
         public static WebRule OpenWebRule(string filename)
         {
             XmlSerializer xz = new XmlSerializer(typeof(WebRule));
-            using (Stream sw = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (Stream sr = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
-                WebRule item = (WebRule)xz.Deserialize(sw);
-                sw.Close();
+                WebRule item = (WebRule)xz.Deserialize(sr);
+                sr.Close();
                 return item;
             }
         }
