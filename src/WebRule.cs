@@ -14,9 +14,9 @@ namespace LeDuWeb
         /// </summary>
         public WebRule()
         { }
-        public WebRule(string rulepe,string bnrule,string trule,string utrule,string crule)
+        public WebRule(string permission,string bnrule,string trule,string utrule,string crule)
         {
-            RulePermission = rulepe;
+            RulePermission = permission;
             BookNameRule = bnrule;
             TitleRule = trule;
             UpdateTimeRule = utrule;
